@@ -29,9 +29,10 @@ namespace geradorGaleriaMobirise
             var marcador = new StringBuilder();
             foreach (string pic in files)
             {
-                // Case-sensitive substring test on the extension: ".JPG" and ".jpeg" are skipped,
-                // while any extension containing "jpg" passes.
-                if (!Path.GetExtension(pic).Contains("jpg"))
+                // Case-insensitive substring test on the extension: any extension containing
+                // "jpg" or "jpeg" passes, so ".JPG" and ".jpeg" are kept.
+                string ext = Path.GetExtension(pic).ToLowerInvariant();
+                if (!ext.Contains("jpg") && !ext.Contains("jpeg"))
                     continue;
                 // ct advances only for written images, so slide numbers stay 0..n-1 with no gaps,
                 // and tile, slide and marker k refer to the same picture.

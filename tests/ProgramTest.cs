@@ -10,7 +10,7 @@ public class ProgramTest
     public void WritesInStepLinesForEachJpgOnly()
     {
         var dir = Directory.CreateTempSubdirectory().FullName;
-        foreach (var name in new[] { "b.jpg", "a.png", "c.jpg", "notes.txt" })
+        foreach (var name in new[] { "b.jpg", "a.png", "c.jpg", "d.JPG", "e.jpeg", "notes.txt" })
             File.WriteAllText(Path.Combine(dir, name), "");
         Environment.CurrentDirectory = dir;
         Console.SetIn(new StringReader(""));
@@ -20,11 +20,11 @@ public class ProgramTest
         var tiles = File.ReadAllLines(Path.Combine(dir, "galeria.txt"));
         var slides = File.ReadAllLines(Path.Combine(dir, "caroussel.txt"));
         var markers = File.ReadAllLines(Path.Combine(dir, "marcador.txt"));
-        Assert.Equal(2, tiles.Length);
-        Assert.Equal(2, slides.Length);
-        Assert.Equal(2, markers.Length);
-        var pictures = new string[2];
-        for (int k = 0; k < 2; k++)
+        Assert.Equal(4, tiles.Length);
+        Assert.Equal(4, slides.Length);
+        Assert.Equal(4, markers.Length);
+        var pictures = new string[4];
+        for (int k = 0; k < 4; k++)
         {
             var tile = Regex.Match(tiles[k], @"data-slide-to=""(\d+)"".*thumb/([^""]+)""");
             Assert.Equal(k.ToString(), tile.Groups[1].Value);
@@ -33,6 +33,6 @@ public class ProgramTest
             Assert.Contains($"assets/images/{pictures[k]}\"", slides[k]);
         }
         Array.Sort(pictures);
-        Assert.Equal(new[] { "b.jpg", "c.jpg" }, pictures);
+        Assert.Equal(new[] { "b.jpg", "c.jpg", "d.JPG", "e.jpeg" }, pictures);
     }
 }
