@@ -10,7 +10,6 @@ namespace geradorGaleriaMobirise
         static void Main(string[] args)
         {
             string path = Environment.CurrentDirectory;
-            string file = path + "/thumb";
             var ct = 0;
             string myHtml = @"<div class=""mbr-gallery-item mbr-gallery-item__mobirise3 mbr-gallery-item--p1"" data-tags=""Awesome"" data-video-url=""false""><div href=""#lb-gallery3-a"" data-slide-to=""{0}"" data-toggle=""modal"" ><img alt="""" src=""assets/images/projetos/thumb/{1}"" ><span class=""icon-focus""></span></div></div>";
             string myCaroussel = @"<div class=""carousel-item""><img alt="""" src=""assets/images/{0}"" ></div> ";
